@@ -42,6 +42,7 @@ namespace PaneponGUI
 
 			Data = new byte[fs.Length];
 			fs.Read(Data, 0, Data.Length);
+			fs.Close();
 		}
 
 		[StructLayout(LayoutKind.Sequential)]
