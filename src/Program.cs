@@ -25,8 +25,14 @@ namespace PaneponGUI
 					string outFilePath = args[3];
 
 					ROMHandler rom = new ROMHandler(inFilePath);
+					byte[] decompressed = rom.Decompress(pointer);
+					if (decompressed == null)
+					{
+						Console.WriteLine("Error: No compressed data at 0x{0:X}.\n", pointer);
+						Environment.Exit(-1);
+					}
 					System.IO.BinaryWriter file = new System.IO.BinaryWriter(System.IO.File.Open(outFilePath, System.IO.FileMode.Create));
-					file.Write(rom.Decompress(pointer));
+					file.Write(decompressed);
 					// The reported size is the output stream length, read before Close while the
 					// stream is still open.
 					Console.WriteLine("Compressed data from 0x{0:X} to 0x{1:X} (0x{2:X} bytes decompressed)\n", rom.LastDecompressedStart, rom.LastDecompressedEnd, file.BaseStream.Length);

@@ -249,15 +249,15 @@ namespace PaneponGUI
 			Bitmap res = new Bitmap(Width * 8, Height * 8, PixelFormat.Format32bppArgb);
 			if (Data != null)
 			{
-				BitmapData bd = res.LockBits(new Rectangle(0, 0, res.Width, res.Height), ImageLockMode.ReadOnly, res.PixelFormat);
+				BitmapData bd = res.LockBits(new Rectangle(0, 0, res.Width, res.Height), ImageLockMode.ReadWrite, res.PixelFormat);
 
 				for (int i = 0; i < Width * Height; i++)
 				{
 					for (int j = 0; j < 8; j++)
 					{
-						// Tiles are laid out 16 per row. For i = 17: x = 8, y = 8.
-						int x = ((((i) << 4) >> 4) & 0x0F) * 8;
-						int y = ((((i) << 4) >> 8) & 0x1F) * 8;
+						// Tiles are laid out Width per row. With Width 16, for i = 17: x = 8, y = 8.
+						int x = (i % Width) * 8;
+						int y = (i / Width) * 8;
 						unsafe
 						{
 							byte* ptr = (byte*)bd.Scan0 + ((y + j) * bd.Stride);

@@ -58,6 +58,12 @@ namespace PaneponGUI.Tests
 			Assert.Equal(Color.Red.ToArgb(), image.GetPixel(3, 0).ToArgb());
 			Assert.Equal(Color.Lime.ToArgb(), image.GetPixel(8, 8).ToArgb());
 			Assert.Equal(Color.Red.ToArgb(), image.GetPixel(9, 8).ToArgb());
+
+			// One tile to a row: tile 1 (all colour 3) sits below tile 0, not beside it.
+			for (int i = 16; i < 32; i++) { data[i] = 0xFF; }
+			image = rom.GetTileImage(1, 2, data);
+			Assert.Equal(Color.Red.ToArgb(), image.GetPixel(0, 1).ToArgb());
+			Assert.Equal(Color.Yellow.ToArgb(), image.GetPixel(0, 15).ToArgb());
 		}
 	}
 }
