@@ -142,7 +142,7 @@ namespace PaneponGUI
 
 				byte inst = 0x00;
 				int BytesToDecompress = 0;
-				int PaletteIndex = -1;
+				int CopyStart = -1;
 				bool Done = false;
 				while (!Done)
 				{
@@ -162,12 +162,12 @@ namespace PaneponGUI
 						// Back-reference. Distance is 10 bits: low two bits of inst, then the next
 						// byte. With inst 0x85 and next byte 0x10, distance 0x110 = 272 and count
 						// ((0x85>>2)&0x0F)+2 = 3.
-						PaletteIndex = Res.Count - ((inst & 0x03) << 8 | Data[Offset + 1]);
+						CopyStart = Res.Count - ((inst & 0x03) << 8 | Data[Offset + 1]);
 						for (int i = 0; i < BytesToDecompress; i++)
 						{
 							// Copying one byte at a time lets a source that overlaps the new
 							// output repeat a short pattern.
-							Res.Add(Res[PaletteIndex + i]);
+							Res.Add(Res[CopyStart + i]);
 						}
 						Offset += 2;
 					}
@@ -177,10 +177,10 @@ namespace PaneponGUI
 						// 0xC1 and next byte 0x80, count ((1<<1)|1)+2 = 5. The distance is the 15
 						// bits that follow.
 						BytesToDecompress = ((inst & 0x1F) << 1 | Data[Offset + 1] >> 7) + 2;
-						PaletteIndex = Res.Count - ((Data[Offset + 1] & 0x7F) << 8 | Data[Offset + 2]);
+						CopyStart = Res.Count - ((Data[Offset + 1] & 0x7F) << 8 | Data[Offset + 2]);
 						for (int i = 0; i < BytesToDecompress; i++)
 						{
-							Res.Add(Res[PaletteIndex + i]);
+							Res.Add(Res[CopyStart + i]);
 						}
 						Offset += 3;
 					}
