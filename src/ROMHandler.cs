@@ -270,11 +270,11 @@ namespace PaneponGUI
 							{
 								// Bit 7 is the leftmost pixel. The first byte gives the low bit of
 								// the palette index and the second byte the high bit.
-								byte Byte1 = (byte)((Data[BytePosition] & (0x80 >> k)) >> (7 - k));
-								byte Byte2 = (byte)((Data[BytePosition + 1] & (0x80 >> k)) >> (7 - k));
+								byte LowBit = (byte)((Data[BytePosition] & (0x80 >> k)) >> (7 - k));
+								byte HighBit = (byte)((Data[BytePosition + 1] & (0x80 >> k)) >> (7 - k));
 
 								PixelData* pPixel = (PixelData*)(ptr + ((x + k) * sizeof(PixelData)));
-								*pPixel = Palette[((Byte2 << 1) | Byte1) & 0x03];
+								*pPixel = Palette[((HighBit << 1) | LowBit) & 0x03];
 							}
 						}
 					}
